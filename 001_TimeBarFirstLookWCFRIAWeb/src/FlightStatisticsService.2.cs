@@ -10,8 +10,7 @@ namespace TimeBarFirstLook_WCF_RIA.Web
     /// EnableClientAccess exposes this domain service to the client; without it, no client proxy is
     /// generated.
     /// </summary>
-    [EnableClientAccess()]
-    public class FlightStatisticsService : LinqToEntitiesDomainService<DatabaseEntities>
+    public partial class FlightStatisticsService : LinqToEntitiesDomainService<DatabaseEntities>
     {
     }
 }

@@ -10,7 +10,7 @@ namespace TimeBarFirstLook_WCF_RIA.Web {
     /// Exposes this domain service to generated client proxies.
     /// </summary>
     [EnableClientAccess()]
-    public class FlightStatisticsService : LinqToEntitiesDomainService<TimeBarFirstLook_WCF_RIA.Web.DatabaseEntities>
+    public partial class FlightStatisticsService : LinqToEntitiesDomainService<TimeBarFirstLook_WCF_RIA.Web.DatabaseEntities>
     {
         /// <summary>
         /// Returns an unexecuted query, so client filters, sorting and paging run in the database.
