@@ -94,11 +94,14 @@ namespace TimeBarFirstLook_WCF_RIA.Web
         }
 
         [Fact]
-        public void SecondEntityWithSameKeyIsRefused()
+        public void EntityIsRefusedOnlyWhenAllThreeKeyValuesRepeat()
         {
             using (var context = new DatabaseEntities())
             {
                 context.AddToFlightStatisticsViews(Row(0, 12, 9, 21));
+                context.AddToFlightStatisticsViews(Row(1, 12, 9, 21));
+                context.AddToFlightStatisticsViews(Row(0, 13, 9, 21));
+                context.AddToFlightStatisticsViews(Row(0, 12, 10, 21));
                 Assert.Throws<InvalidOperationException>(() => context.AddToFlightStatisticsViews(Row(0, 12, 9, 30)));
             }
         }
