@@ -1,5 +1,4 @@
 #pragma warning disable 1591
-#pragma warning disable 1591
 
 namespace TimeBarFirstLook_WCF_RIA.Web
 {
@@ -217,5 +216,4 @@ namespace TimeBarFirstLook_WCF_RIA.Web
     #endregion
     
 }
-#pragma warning restore 1591
 #pragma warning restore 1591
